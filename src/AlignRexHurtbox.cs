@@ -1,11 +1,9 @@
 using BepInEx;
 using HarmonyLib;
 using RoR2;
-using RoR2.Skills;
 using System.Collections.Generic;
 using System.Reflection.Emit;
 using UnityEngine;
-using UnityEngine.Networking;
 using Prototype;
 
 namespace Prototype
@@ -29,17 +27,17 @@ namespace Prototype
 
             void Shrink(SprintEffectController controller)
             {
-                Shrink(controller, Vector3.zero);
+                Align(controller, Vector3.zero);
             }
 
             void Realign(SprintEffectController controller)
             {
-                Shrink(controller, Vector3.down / 1.5f);
+                Align(controller, Vector3.down / 1.5f);
             }
 
             // The centre scales with the capsule's height: Vector3.down / 1.5f on a height of 3
             // gives a centre of (0, -2, 0), while a zero offset recentres it.
-            void Shrink(SprintEffectController controller, Vector3 offset)
+            void Align(SprintEffectController controller, Vector3 offset)
             {
                 CharacterBody body = controller.characterBody;
 
