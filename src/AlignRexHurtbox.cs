@@ -4,7 +4,6 @@ using RoR2;
 using System.Collections.Generic;
 using System.Reflection.Emit;
 using UnityEngine;
-using Prototype;
 
 namespace Prototype
 {
