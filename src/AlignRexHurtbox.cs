@@ -24,7 +24,7 @@ namespace Prototype
             // Looked up once per patch, so the transpiler must run after catalogs load.
             BodyIndex index = SurvivorCatalog.GetBodyIndexFromSurvivorIndex(RoR2Content.Survivors.Treebot.survivorIndex);
 
-            void Shrink(SprintEffectController controller)
+            void Recentre(SprintEffectController controller)
             {
                 Align(controller, Vector3.zero);
             }
@@ -46,7 +46,7 @@ namespace Prototype
             }
 
             bool add = false;
-            // Only the first return in FixedUpdate gets Realign; every later return gets Shrink,
+            // Only the first return in FixedUpdate gets Realign; every later return gets Recentre,
             // so the order of the returns in the method decides which exit lowers and which
             // recentres the capsule.
             foreach (CodeInstruction instruction in code)
@@ -58,7 +58,7 @@ namespace Prototype
                         // The call is placed before the ret it precedes, so it runs on that exit
                         // with the controller as its argument.
                         yield return new CodeInstruction(OpCodes.Ldarg_0);
-                        yield return Transpilers.EmitDelegate<System.Action<SprintEffectController>>(Shrink);
+                        yield return Transpilers.EmitDelegate<System.Action<SprintEffectController>>(Recentre);
                     }
                     else
                     {
